@@ -1,0 +1,242 @@
+using System;
+
+namespace Bravilio.ixreRio.BELRAVEL.Messaging.Enums
+{
+    public enum GenericServiceMessageAttributes
+    {
+        ActiveDocOid,
+        CaseID,
+        CaseName,
+        CaseNameNew,
+        CaseNameOld,
+        DisplayComponent,
+        DPName,
+        ExcludeDrawingItems,
+        FilterClass,
+        FilterView,
+        FilterRule,
+        FromCaseName,
+        Global,
+        Map,
+        /// <summary>
+        /// The lowercase spelling is part of the member name. Any text produced from this value
+        /// keeps that case, so renaming it changes that text.
+        /// </summary>
+        name,
+        OID,
+        OIDs,
+        Parentless,
+        ReadWriteMode,
+        RestrictedCases,
+        ToCaseName,
+        UserParameters,
+        Variant,
+        id,
+        value,
+        vt,
+        ScriptUIResults,
+        Inputs,
+        Datum,
+        ObjectId,
+        ClassName,
+        KnownName,
+        ClassView,
+        HoldName,
+        HoldReason,
+        BaseClass,
+        MultipleOIDs,
+        UOComponent,
+        UOName,
+        Attribute,
+        searchText
+    }
+
+    /// <summary>
+    /// Members take implicit values counting up from zero in declaration order. Inserting or
+    /// reordering members shifts every later value, so add new members at the end if values are
+    /// kept as numbers.
+    /// </summary>
+    public enum GenericServiceMessageType
+    {
+        AssignObjectCase,
+        ClaimObject,
+        ClaimObjectEx,
+        CopyObject,
+        CopyObjectCase,
+        CloneObject,
+        CompareObjects,
+        CreateCase,
+        CreateHoldObject,
+        CreateObject,
+        DeleteCase,
+        DeleteObjects,
+        EnumerationOptions,
+        GetComponentGroupings,
+        GetGoverningCase,
+        InitializeFormatter,
+        ListActiveHolds,
+        ListCases, 
+        ListClasses, 
+        ListDatasheets, 
+        ListKB, 
+        ListAllMethod,
+        ListObjectParts, 
+        ListObjects, 
+        ListUnitSets, 
+        ObjectClass, 
+        ObjectName, 
+        ReloadKBModule,
+        ReloadKBModuleFromXML,
+        RemoveObjectCase, 
+        RenameCase, 
+        RunMethod, 
+        RunRule, 
+        SaveTEFProjectData, 
+        SetComponentGroupings, 
+        SetGoverningCase,
+        TEFProjectStatus,
+        UnClaimObject,
+        UnClaimObjectReport,
+        CheckForCopyObjectCase,
+        SearchObjects
+    }
+
+    public enum MappingServiceMessageAttributes
+    {
+        Activity,
+        Application,
+        AssociatedId,
+        Attribute,
+        CaseId,
+        Child,
+        childid,
+        Class,
+        Classview,
+        Flags,
+        Mode,
+        /// <summary>
+        /// Name and name are separate members that differ only by case, as are oid and Oid. Parsing
+        /// text into this enum with case ignored cannot tell them apart, so keep the exact spelling
+        /// when reading or writing.
+        /// </summary>
+        name,
+        Name,
+        ObjectId,
+        Object,
+        oid,
+        Oid,
+        Parent,
+        Port,
+        SimName,
+        SourceClass,
+        StreamId,
+        Type,
+        Units,
+        Usage,
+        Value
+    }
+
+    public enum MappingServiceMessageType
+    {
+        BatchData,
+        FindObjectsByClass,
+        GetApplicationClasses,
+        GetGlobalCases,
+        GetMappableClasses,
+        GetMappableObjects,
+        GetSimulationCases,
+        GetZyqadClasses,
+        ParentAssociativity,
+        PortAssociativity,
+        ReadView,
+        TransferDatashareData,
+        WriteSimulationCase,
+        WriteView
+    }
+
+    /// <summary>
+    /// Implicit values start at zero, so MessageType is 0. An uninitialised field of this type
+    /// reads as MessageType, not as "no part".
+    /// </summary>
+    public enum MessageParts
+    {
+        MessageType,
+        Username,
+        WorkspaceName,
+        ServiceType,
+        ServiceMethod,
+        Parameters,
+        Message,
+        Status,
+        CID,
+        View,
+        OIDtoNameMap,
+        IsPersonalSafetyEnv
+    }
+
+    public enum PFDServiceMessageAttributes
+    {
+        Force,
+        MinorRevisionLevel,
+        Reason,
+        RevisionLevel,
+        ServerReference,
+        Status
+    }
+
+    public enum PFDServiceMessageType
+    {
+        CheckDiagram,
+        Document,
+        IssueDiagram,
+        SubmitDiagram,
+        WithdrawDiagram,
+        ListDiagramsForObject
+    }
+
+    public enum PackageServiceMessageAttributes
+    {
+        Name,
+        Object,
+        Type,
+        XShift,
+        YShift,
+        UseExisting,
+        FastImport,
+        FileName,
+        Profile,
+        Objects,
+        ProfileObject,
+        ProfileAttr,
+        /// <summary>
+        /// Lowercase classview is a distinct identifier from Classview in
+        /// MappingServiceMessageAttributes. The two are not interchangeable by name.
+        /// </summary>
+        classview,
+        OID,
+        Route,
+        Case,
+        Rectangle,
+        Title,
+        Description,
+        Category,
+        Purpose,
+        /// <summary>
+        /// Xmin, Ymin, Xmax and Ymax are four separate members. Nothing here ties them to Rectangle
+        /// or enforces that min is not above max.
+        /// </summary>
+        Xmin,
+        Ymin,
+        Xmax,
+        Ymax,
+        FileContent
+    }
+
+    public enum PackageServiceMessageType
+    {
+        ExportPackage,
+        ImportPackage,
+        ListPackages,
+        UploadPackage
+    }
+}

@@ -2,6 +2,58 @@ using System;
 
 namespace Bravilio.ixreRio.BELRAVEL.Messaging.Enums
 {
+    public enum AdminServiceMessageAttributes
+    {
+        name,
+        SessionID,
+        OID
+    }
+
+    public enum AdminServiceMessageType
+    {
+        ObjectAccessControl,
+        AccessControl,
+        DisconnectUser,
+        ListSubProjects
+    }
+
+    public enum BELRAVELServiceType
+    {
+        DATASHEET_SERVICES,
+        EXPLORER_SERVICES,
+        GENERIC_SERVICES,
+        ADMIN_SERVICES,
+        DATAMODEL_SERVICES,
+        MAPPING_SERVICES,
+        FILE_SERVICES,
+        PACKAGE_SERVICES,
+        PFD_SERVICES
+    }
+
+    public enum DataModelServiceMessageAttributes
+    {
+        lhs,
+        rhs,
+        negated,
+        QType,
+        contains,
+        equalto,
+        postfix,
+        prefix,
+        SystemName,
+        Route
+    }
+
+    public enum DataModelServiceMessageType
+    {
+        FindClassView,
+        GetClassesForClassView,
+        GetAttributesForClassView,
+        GetClassViewCollection,
+        ResolveRoute,
+        RetrievePaths
+    }
+
     public enum GenericServiceMessageAttributes
     {
         ActiveDocOid,

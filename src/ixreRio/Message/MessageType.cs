@@ -1,0 +1,7 @@
+namespace Bravilio.ixreRio.Message
+{
+    public enum MessageType
+    {
+        WebSocketMessage
+    }
+}

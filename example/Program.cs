@@ -9,4 +9,6 @@ MessageInformation request = miroNor.convertJSONToMessageObject(File.ReadAllText
 miroNor.createServiceMessage(request);
 Console.WriteLine(miroNor.getServiceType(request.ServiceType));
 Console.WriteLine(request.ServiceMethod);
-Console.WriteLine(request.Message);
+// The File service puts a carriage return between a command's header and the file content; it
+// is shown as a line break, so that a terminal does not print the content over the header.
+Console.WriteLine(request.Message.Replace("\r", Environment.NewLine));

@@ -21,6 +21,10 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     return new AdminServiceMessageCreator();
                 case (BELRAVELServiceType.DATAMODEL_SERVICES):
                     return new DataModelServiceMessageCreator();
+                case (BELRAVELServiceType.FILE_SERVICES):
+                    return new FileServiceMessageCreator();
+                case (BELRAVELServiceType.PACKAGE_SERVICES):
+                    return new PackageServiceMessageCreator();
                 case (BELRAVELServiceType.PFD_SERVICES):
                     return new PFDServiceMessageCreator();
                 default:

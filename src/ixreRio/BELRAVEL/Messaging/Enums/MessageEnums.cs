@@ -54,6 +54,79 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging.Enums
         RetrievePaths
     }
 
+    public enum ExplorerServiceMessageAttributes
+    {
+        OID,
+        MultipleOIDs,
+        AllAttributes,
+        Class,
+        IncludeAssociations,
+        IncludeSystem,
+        IncludeDeprecated,
+        ForceAttributeView,
+        ClassView,
+        CaseName,
+        CaseOrder,
+        Index,
+        AllCases,
+        UnitSet,
+        SpecificAttributes,
+        FromFolderOID,
+        optType,
+        OIDtoNameMap,
+        OptionToReplace,
+        CaseId,
+        EnumerationName,
+        ReplacementOption,
+        Name,
+        NewObjectID,
+        UnitSetName,
+        DeleteItem,
+        NewClass,
+        FolderID,
+        ObjectID,
+        DisplayName,
+        ParentOID,
+        Start,
+        Pipe,
+        FolderOID,
+        Filter,
+        Count,
+        Columns,
+        ColID,
+        Type,
+        AllFolders,
+        Depth,
+        ToFolderOID,
+        PasteType,
+        Case,
+        NewName
+    }
+
+    public enum FileServiceMessageAttributes
+    {
+        Filename,
+        FileContent,
+        Checksum,
+        IsLinked,
+        OID,
+        User,
+        RequireContents
+    }
+
+    public enum FileServiceMessageType
+    {
+        AddFile,
+        GetFile,
+        GetFileHeader,
+        CheckoutFile,
+        CheckinFile,
+        UndoCheckout,
+        ChangeType,
+        GetLatestVersion,
+        IsFileCheckedOutToMe
+    }
+
     public enum GenericServiceMessageAttributes
     {
         ActiveDocOid,

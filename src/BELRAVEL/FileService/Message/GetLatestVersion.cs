@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.FileService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELFileServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELFileServiceMessage.xsd")]
+    public class GetLatestVersion {
+        
+        private string oIDField;
+        
+        private string requireContentsField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OID {
+            get {
+                return this.oIDField;
+            }
+            set {
+                this.oIDField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RequireContents {
+            get {
+                return this.requireContentsField;
+            }
+            set {
+                this.requireContentsField = value;
+            }
+        }
+    }
+}

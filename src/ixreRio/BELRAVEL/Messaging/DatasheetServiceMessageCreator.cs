@@ -10,7 +10,6 @@ using Bravilio.BELRAVEL.DatasheetService.Message;
 using Bravilio.ixreRio.BELRAVEL.Messaging.Enums;
 using Bravilio.ixreRio.BELRAVEL.Extensions;
 using System.Xml.Serialization;
-using Bravilio.ixreRio.Message.Schema;
 
 namespace Bravilio.ixreRio.BELRAVEL.Messaging
 {

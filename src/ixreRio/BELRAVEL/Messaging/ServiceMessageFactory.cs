@@ -17,6 +17,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             BELRAVELServiceType remoteServiceType = (BELRAVELServiceType)Enum.Parse(typeof(BELRAVELServiceType), serviceType);
             switch (remoteServiceType)
             {
+                case (BELRAVELServiceType.DATASHEET_SERVICES):
+                    return new DatasheetServiceMessageCreator();
                 case (BELRAVELServiceType.ADMIN_SERVICES):
                     return new AdminServiceMessageCreator();
                 case (BELRAVELServiceType.DATAMODEL_SERVICES):

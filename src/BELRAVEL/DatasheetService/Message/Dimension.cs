@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.DatasheetService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELDatasheetServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELDatasheetServiceMessage.xsd")]
+    public class Dimension {
+        
+        private string nameField;
+        
+        private DimensionUnit[] dimensionUnitField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Name {
+            get {
+                return this.nameField;
+            }
+            set {
+                this.nameField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlElementAttribute("DimensionUnit")]
+        public DimensionUnit[] DimensionUnit {
+            get {
+                return this.dimensionUnitField;
+            }
+            set {
+                this.dimensionUnitField = value;
+            }
+        }
+    }
+}

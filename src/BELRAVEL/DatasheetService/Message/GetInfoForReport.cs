@@ -1,0 +1,22 @@
+namespace Bravilio.BELRAVEL.DatasheetService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELDatasheetServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELDatasheetServiceMessage.xsd")]
+    public class GetInfoForReport {
+        
+        private FieldSelector[] fieldField;
+
+        [global::System.Xml.Serialization.XmlElementAttribute("Field")]
+        public FieldSelector[] Field {
+            get {
+                return this.fieldField;
+            }
+            set {
+                this.fieldField = value;
+            }
+        }
+    }
+}

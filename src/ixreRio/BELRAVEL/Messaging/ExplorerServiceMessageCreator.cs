@@ -12,7 +12,7 @@ using EnumValue = Bravilio.BELRAVEL.ExplorerService.Message.Enum;
 using Object = Bravilio.BELRAVEL.ExplorerService.Message.Object;
 using String = Bravilio.BELRAVEL.ExplorerService.Message.String;
 using Newtonsoft.Json.Linq;
-using Src.ixreRio.Message.Explorer;
+using Enum = System.Enum;
 using Date = Bravilio.BELRAVEL.ExplorerService.Message.Date;
 using Integer = Bravilio.BELRAVEL.ExplorerService.Message.Integer;
 using Real = Bravilio.BELRAVEL.ExplorerService.Message.Real;

@@ -19,6 +19,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             {
                 case (BELRAVELServiceType.DATASHEET_SERVICES):
                     return new DatasheetServiceMessageCreator();
+                case (BELRAVELServiceType.EXPLORER_SERVICES):
+                    return new ExplorerServiceMessageCreator();
                 case (BELRAVELServiceType.ADMIN_SERVICES):
                     return new AdminServiceMessageCreator();
                 case (BELRAVELServiceType.DATAMODEL_SERVICES):

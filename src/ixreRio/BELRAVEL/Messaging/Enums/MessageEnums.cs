@@ -243,6 +243,35 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging.Enums
         NewName
     }
 
+    public enum ExplorerServiceMessageType
+    {
+        AddFolderContent,
+        AddFolderOriginalContent,
+        CreateFolder,
+        DeleteFolder,
+        GetFolderContents,
+        ListObjectsAndCases,
+        GetObjectAttributes,
+        GetObjectProperties,
+        GetSubFolders,
+        GetObjectHierarchy,
+        GetUnfiledObjects,
+        GetModifyViewAttrPriviledge,
+        GetDocumentHierarchy,
+        PasteFolderContents,
+        RemoveFolderContent,
+        RemoveFolderOriginalContent,
+        SetObjectAttributes,
+        AssertAttribute,
+        RemoveAttribute,
+        ChangeAttributeClass,
+        RenameFolder,
+        GetAttributeProperties,
+        GetMultipleObjectAttributes,
+        GetMultipleObjectProperties,
+        ModifyOpenEnumerationOption
+    }
+
     public enum FileServiceMessageAttributes
     {
         Filename,

@@ -1,0 +1,22 @@
+namespace Bravilio.BELRAVEL.ExplorerService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELExplorerServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELExplorerServiceMessage.xsd")]
+    public class DeleteFolder {
+        
+        private string folderIDField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string FolderID {
+            get {
+                return this.folderIDField;
+            }
+            set {
+                this.folderIDField = value;
+            }
+        }
+    }
+}

@@ -21,6 +21,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     return new DatasheetServiceMessageCreator();
                 case (BELRAVELServiceType.EXPLORER_SERVICES):
                     return new ExplorerServiceMessageCreator();
+                case (BELRAVELServiceType.GENERIC_SERVICES):
+                    return new GenericServiceMessageCreator();
                 case (BELRAVELServiceType.ADMIN_SERVICES):
                     return new AdminServiceMessageCreator();
                 case (BELRAVELServiceType.DATAMODEL_SERVICES):

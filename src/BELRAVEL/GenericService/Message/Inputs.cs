@@ -1,0 +1,25 @@
+namespace Bravilio.BELRAVEL.GenericService.Message {
+    /// <summary>
+    /// Holds the Datum items read from the request; never serialized.
+    /// </summary>
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd")]
+    public class Inputs {
+        
+        private Datum[] datumField;
+
+        [global::System.Xml.Serialization.XmlElementAttribute("Datum")]
+        public Datum[] Datum {
+            get {
+                return this.datumField;
+            }
+            set {
+                this.datumField = value;
+            }
+        }
+    }
+}

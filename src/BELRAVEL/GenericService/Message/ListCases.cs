@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.GenericService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd")]
+    public class ListCases {
+        
+        private string restrictedCasesField;
+        
+        private string[] objectIdField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string RestrictedCases {
+            get {
+                return this.restrictedCasesField;
+            }
+            set {
+                this.restrictedCasesField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlElementAttribute("ObjectId")]
+        public string[] ObjectId {
+            get {
+                return this.objectIdField;
+            }
+            set {
+                this.objectIdField = value;
+            }
+        }
+    }
+}

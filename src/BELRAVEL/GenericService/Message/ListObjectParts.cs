@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.GenericService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd")]
+    public class ListObjectParts {
+        
+        private string oIDField;
+        
+        private string attributeField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string OID {
+            get {
+                return this.oIDField;
+            }
+            set {
+                this.oIDField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string Attribute {
+            get {
+                return this.attributeField;
+            }
+            set {
+                this.attributeField = value;
+            }
+        }
+    }
+}

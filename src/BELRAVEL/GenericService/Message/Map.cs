@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.GenericService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd")]
+    public class Map {
+        
+        private string uONameField;
+        
+        private string dPNameField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string UOName {
+            get {
+                return this.uONameField;
+            }
+            set {
+                this.uONameField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string DPName {
+            get {
+                return this.dPNameField;
+            }
+            set {
+                this.dPNameField = value;
+            }
+        }
+    }
+}

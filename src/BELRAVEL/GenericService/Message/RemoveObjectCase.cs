@@ -1,0 +1,34 @@
+namespace Bravilio.BELRAVEL.GenericService.Message {
+    [global::System.Xml.Serialization.XmlRootAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd", IsNullable=false)]
+    [global::System.Diagnostics.DebuggerStepThroughAttribute()]
+    [global::System.ComponentModel.DesignerCategoryAttribute("code")]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "4.0.30319.33440")]
+    [global::System.Serializable()]
+    [global::System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/BELRAVELGenericServiceMessage.xsd")]
+    public class RemoveObjectCase {
+        
+        private string caseNameField;
+        
+        private string objectIDField;
+
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string CaseName {
+            get {
+                return this.caseNameField;
+            }
+            set {
+                this.caseNameField = value;
+            }
+        }
+        
+        [global::System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ObjectID {
+            get {
+                return this.objectIDField;
+            }
+            set {
+                this.objectIDField = value;
+            }
+        }
+    }
+}

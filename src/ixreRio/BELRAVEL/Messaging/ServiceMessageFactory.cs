@@ -27,6 +27,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     return new AdminServiceMessageCreator();
                 case (BELRAVELServiceType.DATAMODEL_SERVICES):
                     return new DataModelServiceMessageCreator();
+                case (BELRAVELServiceType.MAPPING_SERVICES):
+                    return new MappingServiceMessageCreator();
                 case (BELRAVELServiceType.FILE_SERVICES):
                     return new FileServiceMessageCreator();
                 case (BELRAVELServiceType.PACKAGE_SERVICES):

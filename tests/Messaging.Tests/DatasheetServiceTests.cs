@@ -12,7 +12,6 @@ namespace Messaging.Tests
     [Collection("FileServiceAddIn folders")]
     public class DatasheetServiceTests
     {
-        const string Declaration = """<?xml version="1.0" encoding="utf-16"?>""";
         const string NS = "http://tempuri.org/BELRAVELDatasheetServiceMessage.xsd";
 
         // Scalar keys read by the builders below, each with its own value, so a key copied to the
@@ -34,9 +33,7 @@ namespace Messaging.Tests
         static void AssertEnvelope(string message, string targetId, string status, string payload, string method = "@")
         {
             payload = payload.Replace("@", method);
-            Assert.StartsWith(Declaration, message);
-            Assert.Equal(NS, XDocument.Parse(message).Root.Name.NamespaceName);
-            Assert.Equal($"""<XMLMessage TargetId="{targetId}" Status="{status}">{payload}</XMLMessage>""", Requests.Plain(message));
+            Assert.Equal($"""<XMLMessage TargetId="{targetId}" Status="{status}">{payload}</XMLMessage>""", Requests.Checked(message, NS));
         }
 
         [Theory]
@@ -154,10 +151,8 @@ namespace Messaging.Tests
         {
             string message = Send("ChangeDimensionUnit", """{"Dimensions":[{"Name":"Len","CurrentFormat":"Decimal","UnitId":"m","Decimal":"2","ScientificPrecision":"3","ScientificExponent":"1"},{"Name":"T","Default":"4","Engineering":"5"}]}""").Message;
 
-            Assert.StartsWith(Declaration, message);
-            Assert.Equal(NS, XDocument.Parse(message).Root.Name.NamespaceName);
             Assert.Equal("""<Dimensions><Dimension Name="Len"><DimensionUnit CurrentFormat="Decimal" UnitId="m"><Default /><Decimal Precision="2" /><Scientific Precision="3" Exponent="1" /><Engineering /></DimensionUnit></Dimension><Dimension Name="T"><DimensionUnit><Default Precision="4" /><Decimal /><Scientific /><Engineering Precision="5" /></DimensionUnit></Dimension></Dimensions>""",
-                Requests.Plain(message));
+                Requests.Checked(message, NS));
             Assert.Equal("<Dimensions />", Requests.Plain(Send("ChangeDimensionUnit", "{}").Message));
         }
 

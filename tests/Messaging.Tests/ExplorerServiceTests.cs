@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Xml.Linq;
 using Bravilio.ixreRio.BELRAVEL.Messaging;
 using Xunit;
 
@@ -16,10 +15,7 @@ namespace Messaging.Tests
         /// </summary>
         private static string Xml(string message)
         {
-            Assert.StartsWith("""<?xml version="1.0" encoding="utf-16"?>""", message);
-            Assert.All(XDocument.Parse(message).Root.DescendantsAndSelf(),
-                e => Assert.Equal("http://tempuri.org/BELRAVELExplorerServiceMessage.xsd", e.Name.NamespaceName));
-            return Requests.Plain(message);
+            return Requests.Checked(message, "http://tempuri.org/BELRAVELExplorerServiceMessage.xsd");
         }
 
         private static string Send(string method, string parameters)

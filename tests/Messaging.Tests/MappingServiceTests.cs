@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Linq;
 using Xunit;
 
 namespace Messaging.Tests
@@ -7,15 +6,11 @@ namespace Messaging.Tests
     public class MappingServiceTests
     {
         /// <summary>
-        /// Sends a Mapping request, checks the declaration and the root namespace (which Plain
-        /// drops), and returns the XML without namespaces.
+        /// Sends a Mapping request and gives its checked XML without namespaces.
         /// </summary>
         private static string Build(string method, string parameters)
         {
-            string message = Requests.Send("MAPPING_SERVICES", method, parameters).Message;
-            Assert.StartsWith("""<?xml version="1.0" encoding="utf-16"?>""", message);
-            Assert.Equal("http://tempuri.org/BELRAVELMappingServiceMessage.xsd", XDocument.Parse(message).Root.Name.NamespaceName);
-            return Requests.Plain(message);
+            return Requests.Checked(Requests.Send("MAPPING_SERVICES", method, parameters).Message, "http://tempuri.org/BELRAVELMappingServiceMessage.xsd");
         }
 
         // Every builder gets all the scalar keys, in an order unlike any class: it takes its own,

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Xml.Linq;
 using Bravilio.ixreRio.BELRAVEL.Messaging;
+using Xunit;
 
 namespace Messaging.Tests
 {
@@ -30,6 +31,17 @@ namespace Messaging.Tests
                 element.Name = element.Name.LocalName;
             }
             return root.ToString(SaveOptions.DisableFormatting);
+        }
+
+        /// <summary>
+        /// Checks the utf-16 declaration and that every element is in the service's namespace,
+        /// then gives Plain(xml).
+        /// </summary>
+        public static string Checked(string xml, string serviceNamespace)
+        {
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-16\"?>", xml);
+            Assert.All(XDocument.Parse(xml).Root.DescendantsAndSelf(), e => Assert.Equal(serviceNamespace, e.Name.NamespaceName));
+            return Plain(xml);
         }
 
         public static string PlainMessage(string serviceType, string method, string parameters)

@@ -37,10 +37,8 @@ namespace Messaging.Tests
         [InlineData("ObjectName", """<ObjectName OID="o1" />""")]
         public void BuildsTheSingleMessage(string method, string expected)
         {
-            MessageInformation request = Requests.Send(Service, method, AllKeys);
-
-            Assert.StartsWith("""<?xml version="1.0" encoding="utf-16"?>""", request.Message);
-            Assert.Equal(expected, Requests.Plain(request.Message));
+            Assert.Equal(expected, Requests.Checked(Requests.Send(Service, method, AllKeys).Message,
+                "http://tempuri.org/BELRAVELGenericServiceMessage.xsd"));
         }
 
         [Fact]

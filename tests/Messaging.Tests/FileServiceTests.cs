@@ -86,5 +86,12 @@ namespace Messaging.Tests
             Assert.Throws<NullReferenceException>(() => Command("ChangeType", """{"OID":"7"}"""));
             Assert.Throws<ArgumentException>(() => Command("GetFile", """{"FileName":"a.dwg"}"""));
         }
+
+        [Fact]
+        public void RefusesAValueThatWouldEndItsField()
+        {
+            Assert.Throws<ArgumentException>(() => Command("CheckoutFile", """{"OID":"7","User":"u' RequireContents='1"}"""));
+            Assert.Throws<ArgumentException>(() => Command("UndoCheckout", """{"OID":"7\r"}"""));
+        }
     }
 }

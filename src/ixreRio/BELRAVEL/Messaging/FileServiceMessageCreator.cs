@@ -114,7 +114,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                                              msg.Filename,
                                              linkedContents,
                                              msg.Checksum,
-                                             msg.IsLinked,
+                                             fieldValue(msg.IsLinked),
                                              fsace.GetFileContent()
                  );
                 }
@@ -202,11 +202,11 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 }
             }
 
-            // The values are inserted exactly as received, with no quoting or escaping.
+            // A value that would end its quoted field throws (see fieldValue).
             string strMsg = string.Format(strFormat,
-                                                msg.OID,
-                                                msg.User,
-                                                msg.RequireContents);
+                                                fieldValue(msg.OID),
+                                                fieldValue(msg.User),
+                                                fieldValue(msg.RequireContents));
 
             return strMsg;
         }
@@ -247,7 +247,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // The caller's Checksum is overwritten by the computed one.
                 msg.Checksum = FileServiceAddIn.GetChecksumFromFile(linkedContents);
                 strMsg = string.Format(strFormat,
-                                         msg.OID,
+                                         fieldValue(msg.OID),
                                          msg.Filename,
                                          msg.Checksum,
                                          fsace.GetFileContent()
@@ -283,7 +283,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 switch (fsma)
                 {
                     case FileServiceMessageAttributes.OID:
-                        strMsg = string.Format(strFormat, item.Value.ToString());
+                        strMsg = string.Format(strFormat, fieldValue(item.Value.ToString()));
                         break;
                 }
             }
@@ -333,7 +333,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     // is normalised to "1".
                     msg.Checksum = FileServiceAddIn.GetChecksumFromFile(linkedContents);
                     strMsg = string.Format(strFormat,
-                                            msg.OID,
+                                            fieldValue(msg.OID),
                                             msg.Checksum,
                                             "1") +
                                 fsace.GetFileContent();
@@ -342,8 +342,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             else
             {
                 strMsg = string.Format(strFormat,
-                                                  msg.OID,
-                                                  msg.Checksum,
+                                                  fieldValue(msg.OID),
+                                                  fieldValue(msg.Checksum),
                                                   "0");
             }
             return strMsg;
@@ -371,8 +371,8 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             }
 
             string strMsg = string.Format(strFormat,
-                                               msg.OID,
-                                               msg.RequireContents);
+                                               fieldValue(msg.OID),
+                                               fieldValue(msg.RequireContents));
 
             return strMsg;
         }
@@ -391,12 +391,24 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 switch (fsma)
                 {
                     case FileServiceMessageAttributes.OID:
-                        strMsg = string.Format(strFormat, item.Value.ToString());
+                        strMsg = string.Format(strFormat, fieldValue(item.Value.ToString()));
                         break;
                 }
             }
 
             return strMsg;
+        }
+
+        /// <summary>
+        /// A user, OID, flag or checksum value goes between single quotes on the header line, so a
+        /// quote or a carriage return in it would end its field or the header and could add
+        /// fields: such a value throws ArgumentException. A null value gives an empty field.
+        /// </summary>
+        private static string fieldValue(string value)
+        {
+            if (value != null && value.IndexOfAny(new[] { '\'', '\r' }) >= 0)
+                throw new ArgumentException("A quote or carriage return cannot stand in a command field: " + value);
+            return value;
         }
     }
 }

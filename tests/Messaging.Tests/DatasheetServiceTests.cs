@@ -157,7 +157,7 @@ namespace Messaging.Tests
         }
 
         [Theory]
-        [InlineData("CheckDocuments", "", "SubmitDocuments")]
+        [InlineData("CheckDocuments", "", "CheckDocuments")]
         [InlineData("WithdrawDocuments", "Check", "CheckDocuments")]
         [InlineData("CloseDocuments", "Withdraw", "WithdrawDocuments")]
         [InlineData("SubmitDocuments", "Close", "CloseDocuments")]

@@ -109,7 +109,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 case DatasheetServiceMessageType.CloseDocuments:
                 case DatasheetServiceMessageType.SubmitDocuments:
                 case DatasheetServiceMessageType.WithdrawDocuments:
-                    message = createDocumentOperations(obj.Parameters);
+                    message = createDocumentOperations(obj.Parameters, serviceMessageType);
                     break;
                 case DatasheetServiceMessageType.IssueDocuments:
                     message = createIssueDocuments(obj.Parameters);
@@ -1776,7 +1776,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             return xmlMessage;
         }
 
-        private string createDocumentOperations(JObject parameters)
+        private string createDocumentOperations(JObject parameters, DatasheetServiceMessageType serviceMessageType)
         {
             DocumentOperations documentOperations = new DocumentOperations();
             Datasheet datasheet = new Datasheet();
@@ -1784,7 +1784,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             string targetid = "App";
             string status = "";
             string xmlMessage = string.Empty;
-            Bravilio.BELRAVEL.DatasheetService.Message.ItemsChoiceType choice = Bravilio.BELRAVEL.DatasheetService.Message.ItemsChoiceType.SubmitDocuments;
+            Bravilio.BELRAVEL.DatasheetService.Message.ItemsChoiceType choice = (Bravilio.BELRAVEL.DatasheetService.Message.ItemsChoiceType)Enum.Parse(typeof(Bravilio.BELRAVEL.DatasheetService.Message.ItemsChoiceType), serviceMessageType.ToString());
 
             foreach (JProperty child in parameters.Properties())
             {
@@ -1792,8 +1792,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // literal name before the enum parse. They must be caught here and skipped with
                 // continue, because they may not parse as a DatasheetServiceMessageAttributes name
                 // and Enum.Parse would throw. When several appear, the last one wins. When none
-                // appears, the choice stays SubmitDocuments, whichever of the four service methods
-                // was dispatched.
+                // appears, the choice is the dispatched service method.
                 switch (child.Name)
                 {
                     case "Submit":

@@ -66,7 +66,7 @@ namespace Messaging.Tests
         [InlineData("Service failed", """{"Response":"Service failed"}""")]
         [InlineData("<!--SimpleResponse--><a>t</a>", """{"a":"t"}""")]
         [InlineData("<AZError Error=\"abc < efg\" Code=\"1\" />\r\nlog.cpp 12", """{"Error":{"AZError":{"@Error":"abc < efg","@Code":"1"}}}""")]
-        [InlineData("<a><b></a>", "")]
+        [InlineData("<a><b></a>", "\"<a><b></a>\"")]
         public void ConvertsXmlToJson(string xml, string expected)
         {
             Assert.Equal(expected, miroNor.convertXMLtoJSON(xml));
@@ -108,6 +108,7 @@ namespace Messaging.Tests
         {
             Assert.Equal("""{"Message":"hi","Command":"Cmd"}""", miroNor.messageToJSON("hi", "Cmd"));
             Assert.Equal("""{"Message":"hi","Command":"Cmd","CID":"5"}""", miroNor.messageToJSON("hi", "Cmd", "5"));
+            Assert.Equal("File \"C:\\a\"\r\nnot found", (string)JObject.Parse(miroNor.messageToJSON("File \"C:\\a\"\r\nnot found", "Cmd", "5"))["Message"]);
             Assert.Equal("""{"Message":{"a":1},"Command":"Cmd"}""", miroNor.addCommand("""{"a":1}""", "Cmd", ""));
             Assert.Equal("""{"Message":{"a":1},"Command":"Cmd","CID":"5"}""", miroNor.addCommand("""{"a":1}""", "Cmd", "5"));
             Assert.Equal("""{"Message":[1],"Command":"Upd","Header":"H"}""", miroNor.DSUpdateMessageToJSON("H", "[1]", "Upd"));

@@ -149,15 +149,15 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         /// <param name="command">Command.</param>
         public string messageToJSON(string message, string command, string cid = "")
         {
-            // The message and command are inserted without JSON escaping, so the result is valid
-            // JSON only if neither contains a quote, backslash or control character.
-            string jsonMessage = "{\"Message\":\"" + message + "\",\"Command\":\"" + command + "\"}";
+            // The message and command are written as JSON strings, so a quote, backslash or line
+            // break in them is escaped; a null value is written as "".
+            string jsonMessage = "{\"Message\":" + JsonConvert.ToString(message) + ",\"Command\":" + JsonConvert.ToString(command) + "}";
 
             // CID is added only when non-empty; the key is omitted rather than written as an empty
             // value.
             if (!string.IsNullOrEmpty(cid))
             {
-                jsonMessage = "{\"Message\":\"" + message + "\",\"Command\":\"" + command + "\",\"CID\":\"" + cid + "\"}";
+                jsonMessage = "{\"Message\":" + JsonConvert.ToString(message) + ",\"Command\":" + JsonConvert.ToString(command) + ",\"CID\":" + JsonConvert.ToString(cid) + "}";
             }
 
             return jsonMessage;
@@ -260,16 +260,15 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // Convert to fake xml response to json response.
                 try{
                     XmlDocument xml = new XmlDocument();
-                    // Every fix-up above exists so that this parse succeeds; any parse or
-                    // conversion failure returns an empty C# string, unlike the "\"\"" returned
-                    // for empty input.
+                    // Every fix-up above exists so that this parse succeeds; on any parse or
+                    // conversion failure the reply as received is returned as a JSON string.
                     xml.LoadXml(strResponse);
                     string jsonResult = JsonConvert.SerializeXmlNode(xml);
                     return jsonResult;
                 }
                 catch (Exception)
                 {
-                   return "";
+                   return JsonConvert.ToString(inputxml);
                 }
 
             }

@@ -18,14 +18,14 @@ namespace Messaging.Tests
         }
 
         [Fact]
-        public void CatchesAnUnknownKeyAndReturnsItsMessage()
+        public void CatchesAnUnknownKeyAndLeavesTheMessageEmpty()
         {
             MessageInformation request = new MiroNor().convertJSONToMessageObject(
                 """{"ServiceType":"ADMIN_SERVICES","ServiceMethod":"DisconnectUser","Parameters":{"Session":"s9"}}""");
 
             string result = new AdminServiceMessageCreator().createServiceMessage(request);
 
-            Assert.Contains("Session", result);
+            Assert.Equal("", result);
             Assert.Equal("", request.Message);
         }
     }

@@ -53,7 +53,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             catch(Exception e)
             {
                 System.Console.WriteLine("Exception found in createServiceMessage " + e.Message); 
-                return e.Message; 
+                return string.Empty; 
 
             }
         }  

@@ -18,13 +18,14 @@ namespace Messaging.Tests
         public void ParsesTheRequestParts()
         {
             MessageInformation request = miroNor.convertJSONToMessageObject(
-                """{"MessageType":"Request","Username":"u","WorkspaceName":"W","ServiceType":"PFD_SERVICES","ServiceMethod":"Document","Parameters":{"a":1}}""");
+                """{"MessageType":"Request","Username":"u","WorkspaceName":"W","ServiceType":"PFD_SERVICES","ServiceMethod":"Document","Parameters":{"a":1,"d":"2024-01-02T23:30:00+02:00"}}""");
 
             Assert.Equal("Request", request.MessageType);
             Assert.Equal("W", request.WorkspaceName);
             Assert.Equal("PFD_SERVICES", request.ServiceType);
             Assert.Equal("Document", request.ServiceMethod);
             Assert.Equal(1, (int)request.Parameters["a"]);
+            Assert.Equal("2024-01-02T23:30:00+02:00", (string)request.Parameters["d"]);
             Assert.Equal("", request.Message);
             Assert.Equal("", request.View);
             Assert.Equal("", request.CID);

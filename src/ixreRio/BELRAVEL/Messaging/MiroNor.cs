@@ -49,7 +49,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             {
                 // The first attempt parses the text unchanged so well-formed input is never
                 // rewritten.
-                jObject = JObject.Parse(json);
+                jObject = parseObject(json);
             }
             catch (JsonReaderException)
             {
@@ -57,7 +57,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // becomes "C:\\dir". This also turns an intended escape such as \n or \" into a
                 // literal backslash plus character, and a second parse failure is not caught.
                 var replacedReverseSolidus = Regex.Replace(json, @"(?<!\\)\\(?!\\)", @"\\");
-                jObject = JObject.Parse(replacedReverseSolidus);
+                jObject = parseObject(replacedReverseSolidus);
             }
 
             // View and CID default to empty because the loop sets only the keys present in the
@@ -96,6 +96,23 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         obj.CID = p.Value.ToString();
                         break;   
                 }
+            }
+        }
+
+        /// <summary>
+        /// Reads a JSON object as JObject.Parse does, but keeps a string that looks like a date as
+        /// the text that was sent instead of turning it into a date.
+        /// </summary>
+        private static JObject parseObject(string json)
+        {
+            using (JsonTextReader reader = new JsonTextReader(new StringReader(json)) { DateParseHandling = DateParseHandling.None })
+            {
+                JObject jObject = JObject.Load(reader);
+                // Reading on throws for any content after the object, as JObject.Parse does.
+                while (reader.Read())
+                {
+                }
+                return jObject;
             }
         }
 

@@ -254,7 +254,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (uoComponents != null)
             {
                 List<string> ucs = new List<string>();
-                var children = ((JToken)uoComponents).Children();
+                var children = uoComponents.Children();
                 foreach (var child in children)
                 {
                     // Array items are turned into text with JToken.ToString. A string item
@@ -268,7 +268,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (displayComponents != null)
             {
                 List<string> dcs = new List<string>();
-                var children = ((JToken)displayComponents).Children();
+                var children = displayComponents.Children();
                 foreach (var child in children)
                 {
                     dcs.Add(child.ToString());
@@ -532,7 +532,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if(oids != null)
             {
                 List<string> o = new List<string>();
-                var children = ((JToken)oids).Children();
+                var children = oids.Children();
                 foreach (var child in children)
                 {
                     // Each OIDs entry must be a JSON scalar. The cast to JValue yields null for an
@@ -579,7 +579,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (oids != null)
             {
                 List<string> o = new List<string>();
-                var children = ((JToken)oids).Children();
+                var children = oids.Children();
                 foreach (var child in children)
                 {
                     // Unlike SetGoverningCase, CreateCase expects each OIDs entry to be an object
@@ -695,7 +695,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // The ObjectId parameter must be a JSON object that itself holds an ObjectId key,
                 // as in {"ObjectId":{"ObjectId":"x"}}. The result is always a one-element array. A
                 // missing inner key throws on the next line.
-                var children = ((JToken)oids).Children<JProperty>();
+                var children = oids.Children<JProperty>();
                 var oidValue = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.ObjectId.ToString());
                 var oidString = oidValue.Value.ToString();
                 o.Add(oidString);
@@ -809,7 +809,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (userParameters != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Variant o = new Bravilio.BELRAVEL.GenericService.Message.Variant();
-                IEnumerable<JProperty> children = ((JToken)userParameters).Children<JProperty>();
+                IEnumerable<JProperty> children = userParameters.Children<JProperty>();
                 // UserParameters is read as a single Variant and must contain both "value" and
                 // "vt" keys. A missing key leaves FirstOrDefault null and throws on the reads
                 // below. Any other keys are ignored.
@@ -833,20 +833,18 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (scriptUINames != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Inputs genericInputs = new Bravilio.BELRAVEL.GenericService.Message.Inputs();
-                IEnumerable<JProperty> children = ((JToken)scriptUINames).Children<JProperty>();
+                IEnumerable<JProperty> children = scriptUINames.Children<JProperty>();
                 // ScriptUIResults must contain an "Inputs" key whose value is an array. A missing
                 // key throws on the next line, and a non-array value makes the cast throw.
                 var inputs = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.Inputs.ToString());
 
-                JArray inputroot = null;
-                inputroot = (JArray)inputs.Value;
+                JArray inputroot = (JArray)inputs.Value;
                 // A JSON null Inputs value casts to a null JArray, so this check only guards that
                 // case. The Datum list is then left unset.
                 if (inputroot != null)
                 {
                     List<Bravilio.BELRAVEL.GenericService.Message.Datum> list = new List<Bravilio.BELRAVEL.GenericService.Message.Datum>();
-                    var inputroot2 = ((JToken)inputroot).Children();
-                    foreach (JToken childInput in inputroot2)
+                    foreach (JToken childInput in inputroot.Children())
                     {
                         Bravilio.BELRAVEL.GenericService.Message.Datum o = new Bravilio.BELRAVEL.GenericService.Message.Datum();
                         IEnumerable<JProperty> childInputs = childInput.Children<JProperty>();
@@ -924,7 +922,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (userParameters != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Variant o = new Bravilio.BELRAVEL.GenericService.Message.Variant();
-                IEnumerable<JProperty> children = ((JToken)userParameters).Children<JProperty>();
+                IEnumerable<JProperty> children = userParameters.Children<JProperty>();
                 // RunMethod parses UserParameters the same way as RunRule: both "value" and "vt"
                 // are required.
                 var value = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.value.ToString());
@@ -945,17 +943,15 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (scriptUINames != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Inputs genericInputs = new Bravilio.BELRAVEL.GenericService.Message.Inputs();
-                IEnumerable<JProperty> children = ((JToken)scriptUINames).Children<JProperty>();
+                IEnumerable<JProperty> children = scriptUINames.Children<JProperty>();
                 // Inputs must be present and must be an array, as in createRunRuleMessage.
                 var inputs = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.Inputs.ToString());
 
-                JArray inputroot = null;
-                inputroot = (JArray)inputs.Value;
+                JArray inputroot = (JArray)inputs.Value;
                 if (inputroot != null)
                 {
                     List<Bravilio.BELRAVEL.GenericService.Message.Datum> list = new List<Bravilio.BELRAVEL.GenericService.Message.Datum>();
-                    var inputroot2 = ((JToken)inputroot).Children();
-                    foreach (JToken childInput in inputroot2)
+                    foreach (JToken childInput in inputroot.Children())
                     {
                         Bravilio.BELRAVEL.GenericService.Message.Datum o = new Bravilio.BELRAVEL.GenericService.Message.Datum();
                         IEnumerable<JProperty> childInputs = childInput.Children<JProperty>();
@@ -1072,7 +1068,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         // a single value. A scalar OID makes this cast throw InvalidCastException.
                         JArray selectedOIDs = (JArray)parameter.Value;
                         List<Bravilio.BELRAVEL.GenericService.Message.Object> list = new List<Bravilio.BELRAVEL.GenericService.Message.Object>();
-                        foreach (JToken selectedOID in ((JToken)selectedOIDs).Children())
+                        foreach (JToken selectedOID in selectedOIDs.Children())
                         {
                             Bravilio.BELRAVEL.GenericService.Message.Object o = new Bravilio.BELRAVEL.GenericService.Message.Object();
                             // JToken.ToString gives the bare text of a string OID. A numeric OID

@@ -98,7 +98,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             if (children != null)
             {
                 List<Objects> objectsList = new List<Objects>();
-                var childNodes = ((JToken)children).Children();
+                var childNodes = children.Children();
                 foreach (JToken node in childNodes)
                 {
                     Objects childObject = new Objects();
@@ -150,7 +150,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     if (objects != null)
                     {
                         List<Bravilio.BELRAVEL.PackageService.Message.Object> objectList = new List<Bravilio.BELRAVEL.PackageService.Message.Object>();
-                        var objNodes = ((JToken)objects).Children();
+                        var objNodes = objects.Children();
                         foreach (JToken oNode in objNodes)
                         {
                             Bravilio.BELRAVEL.PackageService.Message.Object o = new Bravilio.BELRAVEL.PackageService.Message.Object();
@@ -169,7 +169,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     // "10.5" with no numeric check.
                     if (rectangles != null){
                         List<Bravilio.BELRAVEL.PackageService.Message.Rectangle> rectList = new List<Bravilio.BELRAVEL.PackageService.Message.Rectangle>();
-                        var rectNodes = ((JToken)rectangles).Children();
+                        var rectNodes = rectangles.Children();
                         foreach (JToken rNode in rectNodes)
                         {
                             Bravilio.BELRAVEL.PackageService.Message.Rectangle o = new Bravilio.BELRAVEL.PackageService.Message.Rectangle();

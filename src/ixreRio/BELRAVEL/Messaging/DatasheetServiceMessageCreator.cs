@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 
 using Newtonsoft.Json.Linq;
-using Newtonsoft.Json;
 
 using Bravilio.BELRAVEL.DatasheetService.Message;
 using Bravilio.ixreRio.BELRAVEL.Messaging.Enums;

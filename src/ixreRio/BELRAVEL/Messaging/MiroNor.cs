@@ -1,6 +1,5 @@
 using Bravilio.ixreRio.BELRAVEL.Messaging.Enums;
 using Bravilio.ixreRio.Message;
-using log4net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;

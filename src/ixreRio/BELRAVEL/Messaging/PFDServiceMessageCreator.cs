@@ -1,4 +1,3 @@
-using Bravilio.BELRAVEL.PFDService.Message;
 using Bravilio.ixreRio.BELRAVEL.Messaging.Enums;
 using Newtonsoft.Json.Linq;
 using System;
@@ -64,7 +63,6 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         /// </summary>
         private string createListDiagramsForObject(JObject parameters)
         {
-            string msg = string.Empty;
             Bravilio.BELRAVEL.PFDService.Message.Object obj = new Bravilio.BELRAVEL.PFDService.Message.Object();
 
             var childProperties = parameters.Properties();
@@ -98,7 +96,6 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         /// </summary>
         private string createCheckDiagramMessage(JObject parameters)
         {
-            string msg = string.Empty;
             Bravilio.BELRAVEL.PFDService.Message.Document doc = new Bravilio.BELRAVEL.PFDService.Message.Document();
 
             var childProperties = parameters.Properties();
@@ -138,7 +135,6 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         /// </summary>
         private string createIssueDiagramMessage(JObject parameters)
         {
-            string msg = string.Empty;
             Bravilio.BELRAVEL.PFDService.Message.Document doc = new Bravilio.BELRAVEL.PFDService.Message.Document();
 
             var childProperties = parameters.Properties();
@@ -190,7 +186,6 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         /// </summary>
         private string createSubmitDiagramMessage(JObject parameters)
         {
-            string msg = string.Empty;
             Bravilio.BELRAVEL.PFDService.Message.Document doc = new Bravilio.BELRAVEL.PFDService.Message.Document();
 
             var childProperties = parameters.Properties();
@@ -226,7 +221,6 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
 
         private string createWithdrawDiagramMessage(JObject parameters)
         {
-            string msg = string.Empty;
             Bravilio.BELRAVEL.PFDService.Message.Document doc = new Bravilio.BELRAVEL.PFDService.Message.Document();
 
             var childProperties = parameters.Properties();

@@ -1,5 +1,3 @@
-using System;
-
 namespace Bravilio.ixreRio.BELRAVEL.Messaging.Enums
 {
     public enum AdminServiceMessageAttributes

@@ -126,10 +126,10 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             // child elements. An empty array gives a zero-length Child array instead.
             if (children != null)
             {
-                var hostportList = new List<Child>();
+                var childList = new List<Child>();
                 foreach (JToken item in children.Children())
                 {
-                    Child hostPort = new Child();
+                    Child child = new Child();
                    
                     var itemProperties = item.Children<JProperty>();
                     // Lookups use the enum member's name as the JSON key. Renaming the enum member
@@ -144,14 +144,14 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
 
                    
 
-                    hostPort.name = name;
-                    hostPort.childid = childid;
+                    child.name = name;
+                    child.childid = childid;
 
-                    hostportList.Add(hostPort);
+                    childList.Add(child);
 
                 }
 
-                var arr = hostportList.ToArray();
+                var arr = childList.ToArray();
                 messageObj.Child = arr;
 
             }
@@ -177,7 +177,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         private string createPortAssociativity(JObject parameters)
         {
             Bravilio.BELRAVEL.MappingService.Message.Object messageObj = new Bravilio.BELRAVEL.MappingService.Message.Object();
-            JArray parentClasses = null;
+            JArray ports = null;
             foreach (var x in parameters.Properties())
             {
                 MappingServiceMessageAttributes parameterType = (MappingServiceMessageAttributes)Enum.Parse(typeof(MappingServiceMessageAttributes), x.Name);
@@ -187,7 +187,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 {
                     case MappingServiceMessageAttributes.Port:
                         // "Port" must be a JSON array, or the cast throws.
-                        parentClasses = (JArray)x.Value;
+                        ports = (JArray)x.Value;
                         break;
                     case MappingServiceMessageAttributes.oid:
                         messageObj.oid = x.Value.ToString();
@@ -200,30 +200,30 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             }
             // When "Port" is absent, messageObj.Port stays null and no Port elements are
             // serialized.
-            if (parentClasses != null)
+            if (ports != null)
             {
-                var parentclassList = new List<Port>();
-                foreach (JToken item in parentClasses.Children())
+                var portList = new List<Port>();
+                foreach (JToken item in ports.Children())
                 {
-                    Port parentClass = new Port();
+                    Port port = new Port();
                     var itemProperties = item.Children<JProperty>();
                     // Port entries use the capitalised "Name" key. The lower-case "name" key is
                     // used only for Parent children.
                     var nameProperty = itemProperties.FirstOrDefault(x => x.Name == (MappingServiceMessageAttributes.Name).ToString());
                     // This reads the "StreamId" key and stores it in Port.StreamId. A missing
                     // StreamId throws when its Value is read two lines below.
-                    var unitsProperty = itemProperties.FirstOrDefault(x => x.Name == (MappingServiceMessageAttributes.StreamId).ToString());
+                    var streamIdProperty = itemProperties.FirstOrDefault(x => x.Name == (MappingServiceMessageAttributes.StreamId).ToString());
 
 
                     var name = nameProperty.Value.ToString();
-                    var units = unitsProperty.Value.ToString();
+                    var streamId = streamIdProperty.Value.ToString();
 
-                    parentClass.Name = name;
-                    parentClass.StreamId = units;
-                    parentclassList.Add(parentClass);
+                    port.Name = name;
+                    port.StreamId = streamId;
+                    portList.Add(port);
 
                 }
-                var arr = parentclassList.ToArray();
+                var arr = portList.ToArray();
                 messageObj.Port = arr;
 
             }

@@ -540,8 +540,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     // also throws here, because its Value is null.
                     o.Add((child as JValue).Value.ToString());
                 }
-                string[] overrides = o.ToArray();
-                genericserviceMessage.OID = overrides;
+                genericserviceMessage.OID = o.ToArray();
             }
             XmlSerializer serializer = new XmlSerializer(typeof(Bravilio.BELRAVEL.GenericService.Message.SetGoverningCase));
             StringWriter writer = new StringWriter();
@@ -590,8 +589,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     var oidvalue = oid.Value.ToString();
                     o.Add(oidvalue);
                 }
-                string[] overrides = o.ToArray();
-                genericserviceMessage.OID = overrides;
+                genericserviceMessage.OID = o.ToArray();
             }
             XmlSerializer serializer = new XmlSerializer(typeof(Bravilio.BELRAVEL.GenericService.Message.CreateCase));
             StringWriter writer = new StringWriter();
@@ -699,8 +697,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 var oidValue = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.ObjectId.ToString());
                 var oidString = oidValue.Value.ToString();
                 o.Add(oidString);
-                string[] overrides = o.ToArray();
-                genericserviceMessage.ObjectId = overrides;
+                genericserviceMessage.ObjectId = o.ToArray();
             }
             XmlSerializer serializer = new XmlSerializer(typeof(Bravilio.BELRAVEL.GenericService.Message.ListCases));
             StringWriter writer = new StringWriter();
@@ -781,7 +778,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         {
             Bravilio.BELRAVEL.GenericService.Message.KBDescriptor genericscriptMessage = new Bravilio.BELRAVEL.GenericService.Message.KBDescriptor();
             JObject userParameters = null;
-            JObject scriptUINames = null;
+            JObject scriptUIResults = null;
             foreach (JProperty parameter in parameters.Properties())
             {
                 GenericServiceMessageAttributes attribute = (GenericServiceMessageAttributes)Enum.Parse(typeof(GenericServiceMessageAttributes), parameter.Name);
@@ -800,7 +797,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         userParameters = (JObject)parameter.Value;
                         break;
                     case GenericServiceMessageAttributes.ScriptUIResults:
-                        scriptUINames = (JObject)parameter.Value;
+                        scriptUIResults = (JObject)parameter.Value;
                         break;
                     default:
                         break;
@@ -814,14 +811,14 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // "vt" keys. A missing key leaves FirstOrDefault null and throws on the reads
                 // below. Any other keys are ignored.
                 var value = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.value.ToString());
-                var val = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.vt.ToString());
+                var vt = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.vt.ToString());
                 string valueValue = value.Value.ToString();
-                string valueVal = val.Value.ToString();
+                string valuevt = vt.Value.ToString();
                 
 
 
                 o.value = valueValue;
-                o.vt = valueVal;
+                o.vt = valuevt;
 
                 Bravilio.BELRAVEL.GenericService.Message.UserParameters overallUserParameters = new Bravilio.BELRAVEL.GenericService.Message.UserParameters();
                 overallUserParameters.Variant = o;
@@ -830,10 +827,10 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             }
 
 
-            if (scriptUINames != null)
+            if (scriptUIResults != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Inputs genericInputs = new Bravilio.BELRAVEL.GenericService.Message.Inputs();
-                IEnumerable<JProperty> children = scriptUINames.Children<JProperty>();
+                IEnumerable<JProperty> children = scriptUIResults.Children<JProperty>();
                 // ScriptUIResults must contain an "Inputs" key whose value is an array. A missing
                 // key throws on the next line, and a non-array value makes the cast throw.
                 var inputs = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.Inputs.ToString());
@@ -864,15 +861,14 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         list.Add(o);
                     }
                     // The order of the input items is kept in the Datum array.
-                    Datum[] overrides = list.ToArray();
-                    genericInputs.Datum = overrides;
+                    genericInputs.Datum = list.ToArray();
 
                 }
-                Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults overallUserParameters = new Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults();
+                Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults overallScriptUIResults = new Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults();
                 // The array itself is handed over, not the Inputs wrapper. If Inputs was null,
                 // ScriptUIResults is still attached but holds no inputs.
-                overallUserParameters.Inputs = genericInputs.Datum;
-                genericscriptMessage.ScriptUIResults = overallUserParameters;
+                overallScriptUIResults.Inputs = genericInputs.Datum;
+                genericscriptMessage.ScriptUIResults = overallScriptUIResults;
 
             }
 
@@ -889,7 +885,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         {
             Bravilio.BELRAVEL.GenericService.Message.KBDescriptor genericscriptMessage = new Bravilio.BELRAVEL.GenericService.Message.KBDescriptor();
             JObject userParameters = null;
-            JObject scriptUINames = null;
+            JObject scriptUIResults = null;
             foreach (JProperty parameter in parameters.Properties())
             {
                 GenericServiceMessageAttributes attribute = (GenericServiceMessageAttributes)Enum.Parse(typeof(GenericServiceMessageAttributes), parameter.Name);
@@ -913,7 +909,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         userParameters = (JObject)parameter.Value;
                         break;
                     case GenericServiceMessageAttributes.ScriptUIResults:
-                        scriptUINames = (JObject)parameter.Value;
+                        scriptUIResults = (JObject)parameter.Value;
                         break;
                     default:
                         break;
@@ -926,24 +922,24 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 // RunMethod parses UserParameters the same way as RunRule: both "value" and "vt"
                 // are required.
                 var value = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.value.ToString());
-                var val = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.vt.ToString());
+                var vt = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.vt.ToString());
                 string valueValue = value.Value.ToString();
-                string valueVal = val.Value.ToString();
+                string valuevt = vt.Value.ToString();
 
 
 
                 o.value = valueValue;
-                o.vt = valueVal;
+                o.vt = valuevt;
 
                 Bravilio.BELRAVEL.GenericService.Message.UserParameters overallUserParameters = new Bravilio.BELRAVEL.GenericService.Message.UserParameters();
                 overallUserParameters.Variant = o;
                 genericscriptMessage.UserParameters = overallUserParameters;
 
             }
-            if (scriptUINames != null)
+            if (scriptUIResults != null)
             {
                 Bravilio.BELRAVEL.GenericService.Message.Inputs genericInputs = new Bravilio.BELRAVEL.GenericService.Message.Inputs();
-                IEnumerable<JProperty> children = scriptUINames.Children<JProperty>();
+                IEnumerable<JProperty> children = scriptUIResults.Children<JProperty>();
                 // Inputs must be present and must be an array, as in createRunRuleMessage.
                 var inputs = children.FirstOrDefault(x => x.Name == GenericServiceMessageAttributes.Inputs.ToString());
 
@@ -970,16 +966,14 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                         o.id = valueid;
                         list.Add(o);
                     }
-                    Datum[] overrides = list.ToArray();
-                    
-                    genericInputs.Datum = overrides;
+                    genericInputs.Datum = list.ToArray();
 
                 }
-                Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults overallUserParameters = new Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults();
+                Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults overallScriptUIResults = new Bravilio.BELRAVEL.GenericService.Message.ScriptUIResults();
                 // A null Inputs array still yields an empty ScriptUIResults element being
                 // attached.
-                overallUserParameters.Inputs = genericInputs.Datum;
-                genericscriptMessage.ScriptUIResults = overallUserParameters;
+                overallScriptUIResults.Inputs = genericInputs.Datum;
+                genericscriptMessage.ScriptUIResults = overallScriptUIResults;
 
             }
 

@@ -720,11 +720,11 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 foreach (var typeChild in columns.Children())
                 {
                     Column col = new Column();
-                    var attCaseElements = typeChild.Children<JProperty>();
+                    var columnElements = typeChild.Children<JProperty>();
                     var colId =
-                        attCaseElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.ColID.ToString());
+                        columnElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.ColID.ToString());
                      var colType =
-                        attCaseElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.Type.ToString());
+                        columnElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.Type.ToString());
 
 
                     string colIDStr = colId.Value.ToString();
@@ -1040,9 +1040,9 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 foreach (var typeChild in oid.Children())
                 {
                     Object obj = new Object();
-                    var attCaseElements = typeChild.Children<JProperty>();
+                    var objectElements = typeChild.Children<JProperty>();
                     var objId =
-                        attCaseElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.OID.ToString());
+                        objectElements.FirstOrDefault(x => x.Name == ExplorerServiceMessageAttributes.OID.ToString());
                     
                     string objIDStr = objId.Value.ToString();
 
@@ -1187,7 +1187,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         {
             var message = new Attributes();
 
-            JArray obj = null;
+            JArray cases = null;
 
             foreach (var param in parameters.Properties())
             {
@@ -1198,7 +1198,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 {
                     // The cast throws InvalidCastException unless Case is a JSON array.
                     case ExplorerServiceMessageAttributes.Case:
-                        obj = (JArray)param.Value;
+                        cases = (JArray)param.Value;
                         break;
                     case ExplorerServiceMessageAttributes.OID:
                         message.OID = param.Value.ToString();
@@ -1209,10 +1209,10 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                 }
             }
 
-            if (obj != null)
+            if (cases != null)
             {
                 var caseList = new List<Case>();
-                foreach (var typeChild in obj)
+                foreach (var typeChild in cases)
                 {
                     var cs = typeChild.ToObject<Case>();
                     // cs.Attribute must be non-null, or Array.ForEach throws
@@ -1282,7 +1282,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
         {
             var message = new Attributes();
             var cs = new Case();
-            var attrList = new Attribute();
+            var attribute = new Attribute();
             var attrData = new String();
             string oid = string.Empty;
             string nm = string.Empty;
@@ -1307,12 +1307,12 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             // IsSet "1" marks the value as set, so the new name is applied rather than treated as
             // unset.
             attrData.IsSet = "1";
-            attrList.Item = attrData;
-            attrList.Name = "DisplayName";
-            attrList.DataType = "String";
-            attrList.Multiplicity = "1";
+            attribute.Item = attrData;
+            attribute.Name = "DisplayName";
+            attribute.DataType = "String";
+            attribute.Multiplicity = "1";
 
-            Attribute[] attArray = new Attribute[] { attrList };
+            Attribute[] attArray = new Attribute[] { attribute };
             cs.Attribute = attArray;
             cs.Name = "Design";
             cs.Local = "False";

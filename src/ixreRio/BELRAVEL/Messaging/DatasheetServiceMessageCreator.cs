@@ -99,7 +99,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
                     message = createCreateAnnotationMessage(obj.Parameters);
                     break;
                 case DatasheetServiceMessageType.SetAnnotation:
-                    message = createSetAnnotationMessge(obj.Parameters);
+                    message = createSetAnnotationMessage(obj.Parameters);
                     break;
                 case DatasheetServiceMessageType.MoveAnnotation:
                     message = createMoveAnnotationMessage(obj.Parameters);
@@ -1864,7 +1864,7 @@ namespace Bravilio.ixreRio.BELRAVEL.Messaging
             return xmlMessage;
         }
 
-        private string createSetAnnotationMessge(JObject parameters)
+        private string createSetAnnotationMessage(JObject parameters)
         {
             SetAnnotation setAnnotation = new SetAnnotation();
             string targetid = string.Empty;
